@@ -28,9 +28,8 @@ public class Kula : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        Vector3 x = this.GetComponent<Rigidbody>().position;
         //udoskonalenie animacji kuli
-        if (x.y <= 1)
+        if (this.GetComponent<Rigidbody>().position.y <= 1)
         {
             this.GetComponent<Rigidbody>().velocity = new Vector3(0, v, 0);
         }
