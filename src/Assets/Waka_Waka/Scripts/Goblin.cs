@@ -5,7 +5,7 @@ using UnityEngine;
 public class Goblin : MonoBehaviour
 {
     //licznik
-    private float x = 0;
+    private float licznik = 0;
     
     // Use this for initialization
     void Start()
@@ -33,9 +33,9 @@ public class Goblin : MonoBehaviour
             {
                 gameControlScript.trafienie();
                 print(Other.gameObject.name + " doznał obrażeń");
-                if (x < 1)
+                if (licznik < 1)
                 {
-                    x = x + 1;
+                    licznik = licznik + 1;
                 }
             }
            }
